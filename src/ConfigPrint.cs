@@ -125,8 +125,8 @@ namespace BrireRia.Net
             e.Graphics.DrawString("Default Gateway", medium_font, Brushes.Black, left_margin, top_margin + 110);
 
             // Byte 10 holds feature flags: bit 0 fixed IP, bit 1 power-up settings, bit 2
-            // auto-scan.
-            e.Graphics.DrawString((_EEVal[10] & 0x01) == 0 ? "Disabled" : "Enabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 35);
+            // auto-scan; a clear bit enables its feature.
+            e.Graphics.DrawString((_EEVal[10] & 0x01) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 35);
             e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[12], _EEVal[13], _EEVal[14], _EEVal[15]), bold_font, Brushes.Black, (float)value_left_margin, top_margin + 60);
             // Multi-byte numbers are stored low byte first: bytes 58 = 0x50 and 59 = 0x1F give
             // (0x1F << 8) + 0x50 = 8016.
@@ -137,7 +137,7 @@ namespace BrireRia.Net
             // Port settings
 
             e.Graphics.DrawString("Power-Up Settings", medium_font, Brushes.Black, left_margin, top_margin + 160);
-            e.Graphics.DrawString((_EEVal[10] & 0x02) == 0 ? "Disabled" : "Enabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 160);
+            e.Graphics.DrawString((_EEVal[10] & 0x02) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 160);
 
             // The column headings are spaced to line up with the monospace output of
             // valueToString, so changing its format or the font breaks the alignment.
@@ -188,15 +188,15 @@ namespace BrireRia.Net
             // Autoscan Config
 
             e.Graphics.DrawString("AutoScan", medium_font, Brushes.Black, left_margin, top_margin + 710);
-            e.Graphics.DrawString((_EEVal[10] & 0x04) == 0 ? "Disabled" : "Enabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 710);
+            e.Graphics.DrawString((_EEVal[10] & 0x04) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 710);
             e.Graphics.DrawString(String.Format("Bits             Hex Decimal"), medium_font, Brushes.Black, (float)value_left_margin, top_margin + 735);
 
             e.Graphics.DrawString("Bit Test Port A", medium_font, Brushes.Black, left_margin, top_margin + 760);
             e.Graphics.DrawString("Bit Test Port B", medium_font, Brushes.Black, left_margin, top_margin + 785);
             e.Graphics.DrawString("Bit Test Port C", medium_font, Brushes.Black, left_margin, top_margin + 810);
 
-            e.Graphics.DrawString("Scan Period", medium_font, Brushes.Black, left_margin, top_margin + 835);
-            e.Graphics.DrawString("Filter Count", medium_font, Brushes.Black, left_margin, top_margin + 860);
+            e.Graphics.DrawString("Filter Count", medium_font, Brushes.Black, left_margin, top_margin + 835);
+            e.Graphics.DrawString("Scan Period", medium_font, Brushes.Black, left_margin, top_margin + 860);
 
             e.Graphics.DrawString("Target IP Address", medium_font, Brushes.Black, left_margin, top_margin + 885);
             e.Graphics.DrawString("Port", medium_font, Brushes.Black, (float)port_right_margin, top_margin + 885);

@@ -283,6 +283,12 @@ namespace BrireRia.Net
 		/// <summary>Do some form initialisation</summary>
 		private void MainForm_Load(object sender, System.EventArgs e)
         {
+            _devicePort = int.Parse(tbDestinationPort.Text);
+            _udp = new UdpClient(_devicePort, AddressFamily.InterNetwork);
+            debug = new DebugForm();
+            debug.Owner = this;
+            tmrCheckAvailable.Start();
+            loadControls();
         }
 
         #endregion
@@ -414,8 +420,9 @@ namespace BrireRia.Net
 
 			_udp.EnableBroadcast = true;
 			// This overwrites _deviceIP. _deviceEP is left as it was, so a previously selected
-			// module stays the target of later sends.
-			_deviceIP = System.Net.IPAddress.Parse("255.255.255.255");
+			// module stays the target of later sends. The scan address is the broadcast address
+			// unless the IO24_SCAN_ADDRESS environment variable names another.
+			_deviceIP = System.Net.IPAddress.Parse(Environment.GetEnvironmentVariable("IO24_SCAN_ADDRESS") ?? "255.255.255.255");
 			System.Net.IPEndPoint endpoint = new System.Net.IPEndPoint(_deviceIP, _devicePort);
 			// The ASCII text "IO24" is the discovery request. Replies are gathered by waitForData.
 			byte[] discover = System.Text.Encoding.UTF8.GetBytes("IO24");
@@ -532,8 +539,8 @@ namespace BrireRia.Net
 			// The item Tag must hold a dotted IPv4 string. IPAddress.Parse throws on anything
 			// else.
 			_deviceIP = System.Net.IPAddress.Parse(lDeviceIP.Text);
-			// The endpoint uses the current _devicePort, so changing the port later does not
-			// update an already selected module.
+			// The endpoint uses the current _devicePort; tbDestinationPort_Validated moves it when
+			// the port changes.
 			_deviceEP = new IPEndPoint(_deviceIP, _devicePort);
 			// Needed for device name to update promptly
 			Application.DoEvents();
@@ -597,6 +604,9 @@ namespace BrireRia.Net
 					// Sending and receiving share one port number, so replies are expected on the
 					// device port.
 					_udp = new UdpClient(_devicePort, AddressFamily.InterNetwork);
+					// A selected module is reached on the new port too.
+					if (_deviceEP != null)
+						_deviceEP.Port = _devicePort;
 				}
 			}
 		}
@@ -642,6 +652,8 @@ namespace BrireRia.Net
             tbFixedIP2.Text = FixedIP[1];
             tbFixedIP3.Text = FixedIP[2];
             tbFixedIP4.Text = FixedIP[3];
+            // Store the address as typing it in would.
+            tbFixedIP_Validating(tbFixedIP1, new CancelEventArgs());
         }
         #endregion
         #region "Powerup Enables"
@@ -714,7 +726,7 @@ namespace BrireRia.Net
         /// <param name="text">The text to validate.</param>
         /// <param name="update">The routine to call to do the update.</param>
         /// <param name="moduleCode">The character that identifies the port/bank being updated.</param>
-        private Boolean validateValue(String text, UpdateValues update, String moduleCode)
+        private Boolean validateValue(String text, UpdateValues update, String moduleCode = null)
         {
             // Any parse or send failure makes this return false, which keeps focus in the field.
             Boolean valid = true;
@@ -740,8 +752,9 @@ namespace BrireRia.Net
                     // Invoke the routine to update the local port bit values
                     update(updvalue);
                 }
-                // Send out the new port value now we are sure it is valid
-                if (_deviceEP != null)
+                // Send out the new port value now we are sure it is valid; a null moduleCode sends
+                // nothing.
+                if (_deviceEP != null && moduleCode != null)
                 {
                     // The command's last character is a placeholder that is replaced by the raw
                     // value.

@@ -38,10 +38,8 @@ namespace BrireRia.Net
         temp += 2;
       if (bProgramThresholdBitC0.Text == "T")
         temp += 1;
-      // Only the text boxes are updated here; the hex and decimal boxes for C are written directly
-      // without calling updateProgramThresholdC.
-      tbProgramThresholdHexC.Text = temp.ToString("X2");
-      tbProgramThresholdDecimalC.Text = temp.ToString();
+      // updateProgramThresholdC shows the byte in the boxes and stores it in _EEVal.
+      updateProgramThresholdC(temp);
     }
 
     private void tbProgramThresholdHexA_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -104,10 +102,8 @@ namespace BrireRia.Net
         temp += 2;
       if (bProgramSchmittBitA0.Text == "N")
         temp += 1;
-      // As with the threshold, the Schmitt byte only reaches the text boxes here and no update
-      // method is called.
-      tbProgramSchmittHexA.Text = temp.ToString("X2");
-      tbProgramSchmittDecimalA.Text = temp.ToString();
+      // As with the threshold, the update method shows and stores the byte.
+      updateProgramSchmittA(temp);
     }
 
     private void bProgramSchmittBitB_Click(object sender, EventArgs e)
@@ -134,8 +130,7 @@ namespace BrireRia.Net
         temp += 2;
       if (bProgramSchmittBitB0.Text == "N")
         temp += 1;
-      tbProgramSchmittHexB.Text = temp.ToString("X2");
-      tbProgramSchmittDecimalB.Text = temp.ToString();
+      updateProgramSchmittB(temp);
     }
 
     private void bProgramSchmittBitC_Click(object sender, EventArgs e)
@@ -162,8 +157,7 @@ namespace BrireRia.Net
         temp += 2;
       if (bProgramSchmittBitC0.Text == "N")
         temp += 1;
-      tbProgramSchmittHexC.Text = temp.ToString("X2");
-      tbProgramSchmittDecimalC.Text = temp.ToString();
+      updateProgramSchmittC(temp);
     }
 
     private void tbProgramSchmittHexA_Validating(object sender, System.ComponentModel.CancelEventArgs e)

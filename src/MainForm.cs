@@ -9,6 +9,11 @@ namespace BrireRia.Net
 	/// </summary>
 	public partial class MainForm : System.Windows.Forms.Form
 	{
+		public MainForm()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Starts false, so nothing at start-up counts as having scanned for modules until a scan
 		/// sets this.

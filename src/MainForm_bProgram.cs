@@ -7,8 +7,8 @@ namespace BrireRia.Net
     {
         #region ProgramValue
         /// <summary>
-        /// Toggles a port A power-on value bit. Unlike the live test handlers, this only updates
-        /// the two boxes and sends nothing over UDP.
+        /// Toggles a port A power-on value bit. Unlike the live test handlers, this hands the byte
+        /// to updateProgramValueA, which stores it in _EEVal, and sends nothing over UDP.
         /// </summary>
         private void bProgramValueBitA_Click(object sender, EventArgs e)
         {
@@ -41,12 +41,11 @@ namespace BrireRia.Net
                 working += 1;
 
             // "X2" keeps two hex digits, so 5 is shown as "05".
-            tbProgramValueHexA.Text = working.ToString("X2");
-            tbProgramValueDecimalA.Text = working.ToString();
+            updateProgramValueA(working);
         }
 
         /// <summary>
-        /// Port B power-on value toggle, which updates the display only.
+        /// Port B power-on value toggle, which stores the byte and sends nothing.
         /// </summary>
         private void bProgramValueBitB_Click(object sender, EventArgs e)
         {
@@ -75,12 +74,11 @@ namespace BrireRia.Net
             if (bProgramValueBitB0.Text == "1")
                 working += 1;
 
-            tbProgramValueHexB.Text = working.ToString("X2");
-            tbProgramValueDecimalB.Text = working.ToString();
+            updateProgramValueB(working);
         }
 
         /// <summary>
-        /// Port C power-on value toggle, which updates the display only.
+        /// Port C power-on value toggle, which stores the byte and sends nothing.
         /// </summary>
         private void bProgramValueBitC_Click(object sender, EventArgs e)
         {
@@ -109,8 +107,7 @@ namespace BrireRia.Net
             if (bProgramValueBitC0.Text == "1")
                 working += 1;
 
-            tbProgramValueHexC.Text = working.ToString("X2");
-            tbProgramValueDecimalC.Text = working.ToString();
+            updateProgramValueC(working);
         }
 
         /// <summary>
@@ -163,7 +160,7 @@ namespace BrireRia.Net
         #region ProgramDirection
         /// <summary>
         /// Toggles a port A direction bit between "I" and "O". "I" sets the bit, and the result is
-        /// only displayed.
+        /// stored, not sent.
         /// </summary>
         private void bProgramDirectionBitA_Click(object sender, EventArgs e)
         {
@@ -194,8 +191,7 @@ namespace BrireRia.Net
             if (bProgramDirectionBitA0.Text == "I")
                 working += 1;
 
-            tbProgramDirectionHexA.Text = working.ToString("X2");
-            tbProgramDirectionDecimalA.Text = working.ToString();
+            updateProgramDirectionA(working);
         }
 
         /// <summary>
@@ -228,8 +224,7 @@ namespace BrireRia.Net
             if (bProgramDirectionBitB0.Text == "I")
                 working += 1;
 
-            tbProgramDirectionHexB.Text = working.ToString("X2");
-            tbProgramDirectionDecimalB.Text = working.ToString();
+            updateProgramDirectionB(working);
         }
 
         /// <summary>
@@ -262,8 +257,7 @@ namespace BrireRia.Net
             if (bProgramDirectionBitC0.Text == "I")
                 working += 1;
 
-            tbProgramDirectionHexC.Text = working.ToString("X2");
-            tbProgramDirectionDecimalC.Text = working.ToString();
+            updateProgramDirectionC(working);
         }
 
         /// <summary>
@@ -348,8 +342,7 @@ namespace BrireRia.Net
             if (bProgramPullupBitA0.Text == "N")
                 working += 1;
 
-            tbProgramPullupHexA.Text = working.ToString("X2");
-            tbProgramPullupDecimalA.Text = working.ToString();
+            updateProgramPullupA(working);
         }
 
         /// <summary>
@@ -382,8 +375,7 @@ namespace BrireRia.Net
             if (bProgramPullupBitB0.Text == "N")
                 working += 1;
 
-            tbProgramPullupHexB.Text = working.ToString("X2");
-            tbProgramPullupDecimalB.Text = working.ToString();
+            updateProgramPullupB(working);
         }
 
         /// <summary>
@@ -416,8 +408,7 @@ namespace BrireRia.Net
             if (bProgramPullupBitC0.Text == "N")
                 working += 1;
 
-            tbProgramPullupHexC.Text = working.ToString("X2");
-            tbProgramPullupDecimalC.Text = working.ToString();
+            updateProgramPullupC(working);
         }
 
         /// <summary>
@@ -471,8 +462,8 @@ namespace BrireRia.Net
 
         #region ProgramB
         /// <summary>
-        /// Toggles a stored threshold bit for port A. "T" sets the bit, and the result is only
-        /// displayed.
+        /// Toggles a stored threshold bit for port A. "T" sets the bit, and the result is
+        /// stored, not sent.
         /// </summary>
         private void bProgramThresholdBitA_Click(object sender, EventArgs e)
         {
@@ -503,8 +494,7 @@ namespace BrireRia.Net
             if (bProgramThresholdBitA0.Text == "T")
                 working += 1;
 
-            tbProgramThresholdHexA.Text = working.ToString("X2");
-            tbProgramThresholdDecimalA.Text = working.ToString();
+            updateProgramThresholdA(working);
         }
 
         /// <summary>
@@ -537,8 +527,7 @@ namespace BrireRia.Net
             if (bProgramThresholdBitB0.Text == "T")
                 working += 1;
 
-            tbProgramThresholdHexB.Text = working.ToString("X2");
-            tbProgramThresholdDecimalB.Text = working.ToString();
+            updateProgramThresholdB(working);
         }
         #endregion
     }
