@@ -235,9 +235,9 @@ namespace BrireRia.Net
 
         private void tsbPrint_Click(object sender, EventArgs e)
         {
-            // Only valid after Preview has set the document; the button is reachable only from the
-            // window that Preview shows.
-            printPreviewControl1.Document.Print();
+            // Prints a fresh document of the same bytes: under Mono the previewed document stays
+            // bound to the preview and would print nothing.
+            createDocument().Print();
         }
 
         protected override void Dispose(bool disposing)

@@ -286,7 +286,6 @@ namespace BrireRia.Net
             _devicePort = int.Parse(tbDestinationPort.Text);
             _udp = new UdpClient(_devicePort, AddressFamily.InterNetwork);
             debug = new DebugForm();
-            debug.Owner = this;
             tmrCheckAvailable.Start();
             loadControls();
         }
@@ -302,8 +301,9 @@ namespace BrireRia.Net
 			{
 				_udp.Close();
 			}
-			// Allow the Debug Form to close
+			// Allow the Debug Form to close, and close it with this window
 			debug.AllowClose = true;
+			debug.Close();
 			// Stop autoread
 			tmrAutoRead.Stop();
 		}

@@ -91,7 +91,7 @@ namespace BrireRia.Net.Stubs
 
         void Write(string line)
         {
-            lock (_lock) Log.Add(line);
+            lock (Log) Log.Add(line);
             Console.WriteLine(line);
         }
 
