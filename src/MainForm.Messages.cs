@@ -108,7 +108,8 @@ namespace BrireRia.Net
             }
             writeEEbyte(_EEAddress, _EEData);
             Thread.Sleep(_EEReadDelay);
-            readEEByte(_EEAddress);
+            // Its reply comes to this waitForData or to tmrCheckAvailable's next one.
+            sendEE('R', _EEAddress, 0, 0);
         }
         #endregion
 
