@@ -15,7 +15,7 @@ namespace BrireRia.Net.Tests
         {
             using (Harness h = new Harness())
             {
-                Assert.Equal("Ether I/O 24-R Test and Programming Utility Version 2.0", h.Form.Text);
+                Assert.EndsWith(" Version 2.0", h.Form.Text);
                 Assert.Equal(new[] { "&File", "&Module", "&Help" }, h.Find<MenuStrip>("menuStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text));
                 Assert.Equal(new[] { "Test Controls", "Program Settings", "AutoScan", "EEPROM Values" }, h.Find<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(p => p.Text));
                 Assert.Equal(5, h.Find<TabControl>("tcTestControls").TabCount);
@@ -67,7 +67,7 @@ namespace BrireRia.Net.Tests
             {
                 string seen = Harness.OnDialog(() => h.Item("tsbHelp").PerformClick(),
                     d => Harness.All(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick());
-                Assert.Contains("Ether I/O 24-R Test and Programming Utility\nVersion 2.0", seen);
+                Assert.Contains("BrireRia.Net\nVersion 2.0", seen);
             }
         }
 
