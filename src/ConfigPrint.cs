@@ -226,6 +226,9 @@ namespace BrireRia.Net
             string page_num = String.Format("Page {0}", ++_page_count);
             SizeF sz_page = e.Graphics.MeasureString(page_num, regular_font);
             e.Graphics.DrawString(page_num, regular_font, Brushes.Black, e.MarginBounds.Right - sz_page.Width, top_margin + 970);
+            regular_font.Dispose();
+            medium_font.Dispose();
+            bold_font.Dispose();
         }
 
         private void tsbExit_Click(object sender, EventArgs e)

@@ -328,20 +328,22 @@ namespace BrireRia.Net
 			{
 				try
 				{
-					System.IO.StreamReader srLoad = new System.IO.StreamReader(loadCfg.FileName);
-					// The file holds bytes 0x0A through 0x7F, 118 lines with one decimal byte per
-					// line. Bytes 0 to 9 are never loaded, so they keep whatever was last read
-					// from a module.
-					for (int i = 0x0A; i <= 0x7F; i++)
+					using (System.IO.StreamReader srLoad = new System.IO.StreamReader(loadCfg.FileName))
 					{
-						String sLoad = srLoad.ReadLine();
-						// A short file makes ReadLine return null, and any line outside 0 to 255
-						// fails to parse. Either way the catch below reports the error. Bytes
-						// parsed before the failure stay overwritten, and loadControls is not
-						// called.
-						_EEVal[i] = Byte.Parse(sLoad);
+						// The file holds bytes 0x0A through 0x7F, 118 lines with one decimal byte per
+						// line. Bytes 0 to 9 are never loaded, so they keep whatever was last read
+						// from a module.
+						for (int i = 0x0A; i <= 0x7F; i++)
+						{
+							String sLoad = srLoad.ReadLine();
+							// A short file makes ReadLine return null, and any line outside 0 to 255
+							// fails to parse. Either way the catch below reports the error. Bytes
+							// parsed before the failure stay overwritten, and loadControls is not
+							// called.
+							_EEVal[i] = Byte.Parse(sLoad);
+						}
+						srLoad.Close();
 					}
-					srLoad.Close();
 					// The controls are refreshed only after all 118 bytes have been read.
 					loadControls();
 					
@@ -366,15 +368,17 @@ namespace BrireRia.Net
 			{
 				try
 				{
-					System.IO.StreamWriter swSave = new System.IO.StreamWriter(saveCfg.FileName);
-					// The range must match File_Open exactly, or a saved file will not load back
-					// line for line.
-					for (int i = 0x0A; i <= 0x7F; i++)
+					using (System.IO.StreamWriter swSave = new System.IO.StreamWriter(saveCfg.FileName))
 					{
-						// Each byte is written as a decimal integer, which Byte.Parse reads back.
-						swSave.WriteLine(_EEVal[i]);
+						// The range must match File_Open exactly, or a saved file will not load back
+						// line for line.
+						for (int i = 0x0A; i <= 0x7F; i++)
+						{
+							// Each byte is written as a decimal integer, which Byte.Parse reads back.
+							swSave.WriteLine(_EEVal[i]);
+						}
+						swSave.Close();
 					}
-					swSave.Close();
 				}
 				catch (Exception err)
 				{
@@ -476,8 +480,10 @@ namespace BrireRia.Net
 			// Tell other parts of the program we are reading
 			_ReadingEE = true;
 
-            // Network issues may happen, so we want to loop until the first read succeeds.
-            do { } while (readEEByte(0)==false);
+            // Network issues may happen, so the first read is repeated for up to a second, the
+            // time a scan waits for modules to answer.
+            DateTime until = DateTime.Now.AddSeconds(1);
+            do { } while (readEEByte(0)==false && DateTime.Now < until);
 
 			// Progress runs from 1 to 64, one step per EE word, so the bar's maximum must be at
 			// least 64.
@@ -486,15 +492,16 @@ namespace BrireRia.Net
 			// requested.
 			_EEAddress = 255;
 			// 64 words cover bytes 0 through 0x7F of _EEVal, the same top byte that File_Save
-			// uses.
-			for (byte eeCount = 0; eeCount < 64; eeCount++)
+			// uses. The read stops at the first word that does not arrive.
+			for (byte eeCount = 0; eeCount < 64 && _EEReadSuccess; eeCount++)
 			{
 				pbWriteStatus.Value = eeCount+1;
 				_EEAddress = eeCount;
                 // The flag is cleared before each word, so the loop below repeats the request
-                // until that word's reply has been handled.
+                // until that word's reply has been handled, for up to a second.
                 _EEReadSuccess = false;
-                while (_EEReadSuccess == false) { readEEByte(eeCount); }
+                until = DateTime.Now.AddSeconds(1);
+                while (_EEReadSuccess == false && DateTime.Now < until) { readEEByte(eeCount); }
 			}
 			// Zero the progress bar now we are done
 			pbWriteStatus.Value = 0;
@@ -505,6 +512,14 @@ namespace BrireRia.Net
 			_ReadingEE = false;
 			// The cursor is restored only after loadControls and the _ReadingEE reset.
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+			// A word that did not arrive ends the read with a warning.
+			if (!_EEReadSuccess)
+			{
+				MessageBox.Show("The module did not answer",
+				                "Read Settings from Module",
+				                MessageBoxButtons.OK,
+				                MessageBoxIcon.Warning);
+			}
 			
 		}
 
@@ -591,8 +606,9 @@ namespace BrireRia.Net
 		private void tbDestinationPort_Validated(object sender, System.EventArgs e)
 		{
 			int newPort;
-			// Non-numeric text leaves the port and the socket unchanged.
-			if (int.TryParse(tbDestinationPort.Text, out newPort))
+			// Text that is not a port number from 1 to 65535 leaves the port and the socket
+			// unchanged.
+			if (int.TryParse(tbDestinationPort.Text, out newPort) && newPort > 0 && newPort <= IPEndPoint.MaxPort)
 			{
 				// The socket is recreated only when the number actually changes.
 				if (newPort != _devicePort)
@@ -683,7 +699,7 @@ namespace BrireRia.Net
                     if (bChecked)
                     {
                         // Only bit 0x02 of _EEVal[10] is changed here.
-                        _EEVal[10] ^= 0x02;
+                        _EEVal[10] &= 0xFD;
                     }
                     else
                     {

@@ -428,10 +428,9 @@ namespace BrireRia.Net
       // _EEVal[0x0A]; EEShow still runs in both cases.
       if (!_ReadingEE)
       {
-        // Checked uses XOR and unchecked uses OR, so checking clears bit 0x04 only when it was
-        // already set; a check arriving with the bit clear sets it instead.
+        // Checked clears bit 0x04 and unchecked sets it.
         if (cbAutoscanMaskEnable.Checked)
-          _EEVal[0x0A] ^= 0x04;
+          _EEVal[0x0A] &= 0xFB;
         else
           _EEVal[0x0A] |= 0x04;
       }
@@ -530,10 +529,10 @@ namespace BrireRia.Net
       // unchanged.
       if (!_ReadingEE)
       {
-        // Same toggle pattern as the autoscan mask flag, on bit 0x01 of _EEVal[0x0A]: XOR when
-        // checked, OR when unchecked.
+        // Same pattern as the autoscan mask flag, on bit 0x01 of _EEVal[0x0A]: cleared when
+        // checked, set when unchecked.
         if (cbEnableFixedIP.Checked)
-          _EEVal[0x0A] ^= 0x01;
+          _EEVal[0x0A] &= 0xFE;
         else
           _EEVal[0x0A] |= 0x01;
       }

@@ -91,6 +91,14 @@ namespace BrireRia.Net.Tests
                     Assert.Equal("0", h.Find<TextBox>("tbFixedIP1").Text);
                     Assert.True(h.Find<CheckBox>("cbEnableFixedIP").Checked);
                 }
+                // Byte 10 read before the failure stays; a box checked afterwards still enables its feature.
+                string[] boxes = { "cbEnableFixedIP", "cbProgramValueEnable", "cbAutoscanMaskEnable" };
+                foreach (string box in boxes)
+                    h.Check(box, false);
+                Harness.OnFileDialog(() => Harness.OnDialog(() => h.Item("tsbOpen").PerformClick(), d => d.Close()), Write("zero.cfg", 0));
+                foreach (string box in boxes)
+                    h.Check(box, true);
+                Assert.Equal(0, h.Byte(10));
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using BrireRia.Net.Stubs;
 using Xunit;
@@ -63,6 +64,22 @@ namespace BrireRia.Net.Tests
                 h.Item("tsbRead").PerformClick();
                 Assert.Equal("8016", h.Find<TextBox>("tbProgrammablePort").Text);
                 Assert.Equal(0xEE, h.Byte(127));
+                // A module that stops answering, at once or after the first word, ends the read with a warning.
+                h.Module.Dispose();
+                using (UdpClient first = new UdpClient())
+                {
+                    foreach (bool answered in new[] { false, true })
+                    {
+                        string seen = Harness.OnDialog(() =>
+                        {
+                            if (answered)
+                                first.Send(new byte[] { (byte)'R', 0, 0, 0 }, 4, "127.0.0.1", 2424);
+                            h.Item("tsbRead").PerformClick();
+                        }, d => d.Close());
+                        Assert.StartsWith("Read Settings from Module\n", seen);
+                    }
+                }
+                Assert.Equal("8016", h.Find<TextBox>("tbProgrammablePort").Text);
             }
         }
 
@@ -120,13 +137,14 @@ namespace BrireRia.Net.Tests
             {
                 h.Select();
                 ToolStripTextBox port = (ToolStripTextBox)h.Item("tbDestinationPort");
-                foreach (string text in new[] { "2425", "abc" })
+                string[] texts = { "2425", "abc", "70000" };
+                foreach (string text in texts)
                 {
                     port.Focus();
                     port.Text = text;
                     h.Find<Button>("bReadPorts0").Focus();
                     h.Click("bReadPorts0");
-                    Harness.Until(() => Harness.Logged(other).Count(l => l == "read $C -> 00") == (text == "abc" ? 2 : 1));
+                    Harness.Until(() => Harness.Logged(other).Count(l => l == "read $C -> 00") == Array.IndexOf(texts, text) + 1);
                 }
                 Assert.DoesNotContain("read $C -> 00", Harness.Logged(h.Module));
             }
