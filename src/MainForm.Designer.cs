@@ -1146,13 +1146,13 @@ namespace BrireRia.Net
             this.tabPage5.Controls.Add(this.bTestValueBitC0);
             this.tabPage5.Controls.Add(this.bTestValueBitB0);
 
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
-            InitializeComponentPart7();
-            InitializeComponentPart8();
+            InitializeTestValuePage();
+            InitializeTestPages();
+            InitializeNetworkPage();
+            InitializePowerUpPages();
+            InitializeAutoScanPage();
+            InitializeAutoScanSettings();
+            InitializeAutoScanMaskAndEEPROMPage();
         }
     }
 }

@@ -10,35 +10,36 @@ namespace BrireRia.Net
     public partial class MainForm : Form
     {
     /// <summary>
-    /// Bit n button sits at x = 349 − 40n; all layouts resume here.
+    /// The rest of the AutoScan mask (groupBox2, bit n button at x = 349 − 40n), the EEPROM Values
+    /// page, the timers and the form itself; all layouts resume here.
     /// </summary>
-    private void InitializeComponentPart8()
+    private void InitializeAutoScanMaskAndEEPROMPage()
     {
       ComponentResourceManager resources = new ComponentResourceManager(typeof (MainForm));
-      this.groupBox2.Controls.Add((Control) this.label162);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC3);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB3);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA3);
-      this.groupBox2.Controls.Add((Control) this.label163);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC4);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB4);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA4);
-      this.groupBox2.Controls.Add((Control) this.label164);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC5);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB5);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA5);
-      this.groupBox2.Controls.Add((Control) this.label165);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC6);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB6);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA6);
-      this.groupBox2.Controls.Add((Control) this.label166);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC7);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB7);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA7);
-      this.groupBox2.Controls.Add((Control) this.label167);
-      this.groupBox2.Controls.Add((Control) this.label168);
-      this.groupBox2.Controls.Add((Control) this.label169);
-      this.groupBox2.Controls.Add((Control) this.label170);
+      this.groupBox2.Controls.Add(this.label162);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC3);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB3);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA3);
+      this.groupBox2.Controls.Add(this.label163);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC4);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB4);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA4);
+      this.groupBox2.Controls.Add(this.label164);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC5);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB5);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA5);
+      this.groupBox2.Controls.Add(this.label165);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC6);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB6);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA6);
+      this.groupBox2.Controls.Add(this.label166);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC7);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB7);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA7);
+      this.groupBox2.Controls.Add(this.label167);
+      this.groupBox2.Controls.Add(this.label168);
+      this.groupBox2.Controls.Add(this.label169);
+      this.groupBox2.Controls.Add(this.label170);
       this.groupBox2.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.groupBox2.ForeColor = Color.Black;
       this.groupBox2.Location = new Point(8, 15);
@@ -431,26 +432,26 @@ namespace BrireRia.Net
       this.label170.Text = "7";
       this.label170.TextAlign = ContentAlignment.MiddleCenter;
       // Tab Page to control module during EEPROM programming.
-      this.tabPage4.Controls.Add((Control) this.label204);
-      this.tabPage4.Controls.Add((Control) this.bWriteEE1);
-      this.tabPage4.Controls.Add((Control) this.bReadEE1);
-      this.tabPage4.Controls.Add((Control) this.label203);
-      this.tabPage4.Controls.Add((Control) this.label202);
-      this.tabPage4.Controls.Add((Control) this.label201);
-      this.tabPage4.Controls.Add((Control) this.label200);
-      this.tabPage4.Controls.Add((Control) this.label199);
-      this.tabPage4.Controls.Add((Control) this.label198);
-      this.tabPage4.Controls.Add((Control) this.label197);
-      this.tabPage4.Controls.Add((Control) this.label196);
-      this.tabPage4.Controls.Add((Control) this.label195);
-      this.tabPage4.Controls.Add((Control) this.label194);
-      this.tabPage4.Controls.Add((Control) this.label193);
-      this.tabPage4.Controls.Add((Control) this.label192);
-      this.tabPage4.Controls.Add((Control) this.label191);
-      this.tabPage4.Controls.Add((Control) this.label190);
-      this.tabPage4.Controls.Add((Control) this.label189);
-      this.tabPage4.Controls.Add((Control) this.label188);
-      this.tabPage4.Controls.Add((Control) this.EEVals);
+      this.tabPage4.Controls.Add(this.label204);
+      this.tabPage4.Controls.Add(this.bWriteEE1);
+      this.tabPage4.Controls.Add(this.bReadEE1);
+      this.tabPage4.Controls.Add(this.label203);
+      this.tabPage4.Controls.Add(this.label202);
+      this.tabPage4.Controls.Add(this.label201);
+      this.tabPage4.Controls.Add(this.label200);
+      this.tabPage4.Controls.Add(this.label199);
+      this.tabPage4.Controls.Add(this.label198);
+      this.tabPage4.Controls.Add(this.label197);
+      this.tabPage4.Controls.Add(this.label196);
+      this.tabPage4.Controls.Add(this.label195);
+      this.tabPage4.Controls.Add(this.label194);
+      this.tabPage4.Controls.Add(this.label193);
+      this.tabPage4.Controls.Add(this.label192);
+      this.tabPage4.Controls.Add(this.label191);
+      this.tabPage4.Controls.Add(this.label190);
+      this.tabPage4.Controls.Add(this.label189);
+      this.tabPage4.Controls.Add(this.label188);
+      this.tabPage4.Controls.Add(this.EEVals);
       this.tabPage4.Location = new Point(4, 22);
       this.tabPage4.Name = "tabPage4";
       this.tabPage4.Size = new Size(669, 302);
@@ -609,10 +610,10 @@ namespace BrireRia.Net
       this.AutoScaleMode = AutoScaleMode.Font;
 
       this.ClientSize = new Size(677, 453);
-      this.Controls.Add((Control) this.tabControl1);
-      this.Controls.Add((Control) this.panel1);
-      this.Controls.Add((Control) this.toolStrip1);
-      this.Controls.Add((Control) this.menuStrip1);
+      this.Controls.Add(this.tabControl1);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.toolStrip1);
+      this.Controls.Add(this.menuStrip1);
       this.FormBorderStyle = FormBorderStyle.FixedDialog;
       this.Icon = (Icon)resources.GetObject("$this.Icon");
       this.MainMenuStrip = this.menuStrip1;

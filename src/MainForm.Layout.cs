@@ -10,9 +10,9 @@ namespace BrireRia.Net
   public partial class MainForm : Form
   {
     /// <summary>
-    /// Test Controls, Value page: finishes the list Part 1 started and lays the read controls.
+    /// Test Controls, Value page: finishes the list InitializeComponent started and lays the read controls.
     /// </summary>
-    private void InitializeComponentPart2()
+    private void InitializeTestValuePage()
     {
       this.LayBitGrid(this.tabPage5, "TestValue", "0", "Low", "1", "High", 17, -1, 40, 0);
       this.lbTestValueAutoC.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
@@ -62,9 +62,9 @@ namespace BrireRia.Net
     /// <summary>
     /// Test Controls, Direction, Pull-up, Threshold and Schmitt pages, each with its Read ports button.
     /// </summary>
-    private void InitializeComponentPart3()
+    private void InitializeTestPages()
     {
-      this.tabPage6.Controls.Add((Control) this.bReadPorts1);
+      this.tabPage6.Controls.Add(this.bReadPorts1);
       this.LayBitGrid(this.tabPage6, "TestDirection", "O", "Output", "I", "Input", 18, 1, 40, 0);
       this.tabPage6.Location = new Point(4, 22);
       this.tabPage6.Name = "tabPage6";
@@ -81,7 +81,7 @@ namespace BrireRia.Net
       this.bReadPorts1.Text = "Read ports";
       this.bReadPorts1.UseVisualStyleBackColor = true;
       this.bReadPorts1.Click += new EventHandler(this.bReadPorts_Click);
-      this.tabPage7.Controls.Add((Control) this.bReadPorts2);
+      this.tabPage7.Controls.Add(this.bReadPorts2);
       this.LayBitGrid(this.tabPage7, "TestPullup", "Y", "Pull-up on", "N", "Pull-up off", 33, 1, 40, 0);
       this.tabPage7.Location = new Point(4, 22);
       this.tabPage7.Name = "tabPage7";
@@ -98,7 +98,7 @@ namespace BrireRia.Net
       this.bReadPorts2.Text = "Read ports";
       this.bReadPorts2.UseVisualStyleBackColor = true;
       this.bReadPorts2.Click += new EventHandler(this.bReadPorts_Click);
-      this.tabPage8.Controls.Add((Control) this.bReadPorts3);
+      this.tabPage8.Controls.Add(this.bReadPorts3);
       this.LayBitGrid(this.tabPage8, "TestThreshold", "C", "CMOS", "T", "TTL", 48, 1, 40, 0);
       this.tabPage8.Location = new Point(4, 22);
       this.tabPage8.Name = "tabPage8";
@@ -115,7 +115,7 @@ namespace BrireRia.Net
       this.bReadPorts3.Text = "Read ports";
       this.bReadPorts3.UseVisualStyleBackColor = true;
       this.bReadPorts3.Click += new EventHandler(this.bReadPorts_Click);
-      this.tabPage9.Controls.Add((Control) this.bReadPorts4);
+      this.tabPage9.Controls.Add(this.bReadPorts4);
       this.LayBitGrid(this.tabPage9, "TestSchmitt", "S", "Schmitt on", "N", "Schmitt off", 63, 1, 40, 0);
       this.tabPage9.Location = new Point(4, 22);
       this.tabPage9.Name = "tabPage9";
@@ -137,9 +137,9 @@ namespace BrireRia.Net
     /// <summary>
     /// Program Settings page, its tab control and the Network page (fixed IP, mask, gateway, port).
     /// </summary>
-    private void InitializeComponentPart4()
+    private void InitializeNetworkPage()
     {
-      this.tabPage2.Controls.Add((Control) this.tabControl2);
+      this.tabPage2.Controls.Add(this.tabControl2);
       this.tabPage2.Location = new Point(4, 22);
       this.tabPage2.Name = "tabPage2";
       this.tabPage2.Padding = new Padding(3);
@@ -147,20 +147,20 @@ namespace BrireRia.Net
       this.tabPage2.TabIndex = 1;
       this.tabPage2.Text = "Program Settings";
       this.tabPage2.UseVisualStyleBackColor = true;
-      this.tabControl2.Controls.Add((Control) this.tabPage10);
-      this.tabControl2.Controls.Add((Control) this.tabPage11);
-      this.tabControl2.Controls.Add((Control) this.tabPage12);
-      this.tabControl2.Controls.Add((Control) this.tabPage13);
-      this.tabControl2.Controls.Add((Control) this.tabPage14);
-      this.tabControl2.Controls.Add((Control) this.tabPage15);
+      this.tabControl2.Controls.Add(this.tabPage10);
+      this.tabControl2.Controls.Add(this.tabPage11);
+      this.tabControl2.Controls.Add(this.tabPage12);
+      this.tabControl2.Controls.Add(this.tabPage13);
+      this.tabControl2.Controls.Add(this.tabPage14);
+      this.tabControl2.Controls.Add(this.tabPage15);
       this.tabControl2.Dock = DockStyle.Fill;
       this.tabControl2.Location = new Point(3, 3);
       this.tabControl2.Name = "tabControl2";
       this.tabControl2.SelectedIndex = 0;
       this.tabControl2.Size = new Size(663, 296);
       this.tabControl2.TabIndex = 0;
-      this.tabPage10.Controls.Add((Control) this.groupBox5);
-      this.tabPage10.Controls.Add((Control) this.groupBox1);
+      this.tabPage10.Controls.Add(this.groupBox5);
+      this.tabPage10.Controls.Add(this.groupBox1);
       this.tabPage10.Location = new Point(4, 22);
       this.tabPage10.Name = "tabPage10";
       this.tabPage10.Padding = new Padding(3);
@@ -170,15 +170,15 @@ namespace BrireRia.Net
       this.tabPage10.UseVisualStyleBackColor = true;
       // Fixed IP address: the four octet boxes follow one another in tab order, so the keypad
       // decimal key (TextBox_KeyDown) steps from octet to octet.
-      this.groupBox1.Controls.Add((Control) this.tbFixedIP1);
-      this.groupBox1.Controls.Add((Control) this.bUseCurrentIP);
-      this.groupBox1.Controls.Add((Control) this.cbEnableFixedIP);
-      this.groupBox1.Controls.Add((Control) this.tbFixedIP4);
-      this.groupBox1.Controls.Add((Control) this.tbFixedIP2);
-      this.groupBox1.Controls.Add((Control) this.tbFixedIP3);
-      this.groupBox1.Controls.Add((Control) this.label153);
-      this.groupBox1.Controls.Add((Control) this.label155);
-      this.groupBox1.Controls.Add((Control) this.label154);
+      this.groupBox1.Controls.Add(this.tbFixedIP1);
+      this.groupBox1.Controls.Add(this.bUseCurrentIP);
+      this.groupBox1.Controls.Add(this.cbEnableFixedIP);
+      this.groupBox1.Controls.Add(this.tbFixedIP4);
+      this.groupBox1.Controls.Add(this.tbFixedIP2);
+      this.groupBox1.Controls.Add(this.tbFixedIP3);
+      this.groupBox1.Controls.Add(this.label153);
+      this.groupBox1.Controls.Add(this.label155);
+      this.groupBox1.Controls.Add(this.label154);
       this.groupBox1.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.groupBox1.ForeColor = Color.Black;
       this.groupBox1.Location = new Point(8, 8);
@@ -257,26 +257,26 @@ namespace BrireRia.Net
       this.bUseCurrentIP.UseVisualStyleBackColor = true;
       this.bUseCurrentIP.Click += new EventHandler(this.bUseCurrentIP_Click);
       // Subnet mask, default gateway and the module's programmable port.
-      this.groupBox5.Controls.Add((Control) this.label211);
-      this.groupBox5.Controls.Add((Control) this.label212);
-      this.groupBox5.Controls.Add((Control) this.label213);
-      this.groupBox5.Controls.Add((Control) this.tbGwayIP4);
-      this.groupBox5.Controls.Add((Control) this.tbGwayIP2);
-      this.groupBox5.Controls.Add((Control) this.tbGwayIP3);
-      this.groupBox5.Controls.Add((Control) this.tbGwayIP1);
-      this.groupBox5.Controls.Add((Control) this.label208);
-      this.groupBox5.Controls.Add((Control) this.label209);
-      this.groupBox5.Controls.Add((Control) this.label210);
-      this.groupBox5.Controls.Add((Control) this.tbMaskIP4);
-      this.groupBox5.Controls.Add((Control) this.tbMaskIP2);
-      this.groupBox5.Controls.Add((Control) this.tbMaskIP3);
-      this.groupBox5.Controls.Add((Control) this.tbMaskIP1);
-      this.groupBox5.Controls.Add((Control) this.label205);
-      this.groupBox5.Controls.Add((Control) this.label206);
-      this.groupBox5.Controls.Add((Control) this.label207);
-      this.groupBox5.Controls.Add((Control) this.label215);
-      this.groupBox5.Controls.Add((Control) this.label214);
-      this.groupBox5.Controls.Add((Control) this.tbProgrammablePort);
+      this.groupBox5.Controls.Add(this.label211);
+      this.groupBox5.Controls.Add(this.label212);
+      this.groupBox5.Controls.Add(this.label213);
+      this.groupBox5.Controls.Add(this.tbGwayIP4);
+      this.groupBox5.Controls.Add(this.tbGwayIP2);
+      this.groupBox5.Controls.Add(this.tbGwayIP3);
+      this.groupBox5.Controls.Add(this.tbGwayIP1);
+      this.groupBox5.Controls.Add(this.label208);
+      this.groupBox5.Controls.Add(this.label209);
+      this.groupBox5.Controls.Add(this.label210);
+      this.groupBox5.Controls.Add(this.tbMaskIP4);
+      this.groupBox5.Controls.Add(this.tbMaskIP2);
+      this.groupBox5.Controls.Add(this.tbMaskIP3);
+      this.groupBox5.Controls.Add(this.tbMaskIP1);
+      this.groupBox5.Controls.Add(this.label205);
+      this.groupBox5.Controls.Add(this.label206);
+      this.groupBox5.Controls.Add(this.label207);
+      this.groupBox5.Controls.Add(this.label215);
+      this.groupBox5.Controls.Add(this.label214);
+      this.groupBox5.Controls.Add(this.tbProgrammablePort);
       this.groupBox5.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.groupBox5.ForeColor = Color.Black;
       this.groupBox5.Location = new Point(8, 80);
@@ -431,9 +431,9 @@ namespace BrireRia.Net
     /// <summary>
     /// Program Settings, the five power-up pages: enable box on top, bit grid below.
     /// </summary>
-    private void InitializeComponentPart5()
+    private void InitializePowerUpPages()
     {
-      this.tabPage11.Controls.Add((Control) this.cbProgramValueEnable);
+      this.tabPage11.Controls.Add(this.cbProgramValueEnable);
       this.LayBitGrid(this.tabPage11, "ProgramValue", "0", "Low", "1", "High", 78, 1, 70, 1);
       this.tabPage11.Location = new Point(4, 22);
       this.tabPage11.Name = "tabPage11";
@@ -451,7 +451,7 @@ namespace BrireRia.Net
       this.cbProgramValueEnable.Text = "Enable power-up settings";
       this.cbProgramValueEnable.UseVisualStyleBackColor = true;
       this.cbProgramValueEnable.CheckedChanged += new EventHandler(this.PowerUpEnabled_Changed);
-      this.tabPage12.Controls.Add((Control) this.cbProgramDirectionEnable);
+      this.tabPage12.Controls.Add(this.cbProgramDirectionEnable);
       this.LayBitGrid(this.tabPage12, "ProgramDirection", "O", "Output", "I", "Input", 93, 1, 70, 1);
       this.tabPage12.Location = new Point(4, 22);
       this.tabPage12.Name = "tabPage12";
@@ -469,7 +469,7 @@ namespace BrireRia.Net
       this.cbProgramDirectionEnable.Text = "Enable power-up settings";
       this.cbProgramDirectionEnable.UseVisualStyleBackColor = true;
       this.cbProgramDirectionEnable.CheckedChanged += new EventHandler(this.PowerUpEnabled_Changed);
-      this.tabPage13.Controls.Add((Control) this.cbProgramPullupEnable);
+      this.tabPage13.Controls.Add(this.cbProgramPullupEnable);
       this.LayBitGrid(this.tabPage13, "ProgramPullup", "Y", "Pull-up on", "N", "Pull-up off", 108, 1, 70, 1);
       this.tabPage13.Location = new Point(4, 22);
       this.tabPage13.Name = "tabPage13";
@@ -487,7 +487,7 @@ namespace BrireRia.Net
       this.cbProgramPullupEnable.Text = "Enable power-up settings";
       this.cbProgramPullupEnable.UseVisualStyleBackColor = true;
       this.cbProgramPullupEnable.CheckedChanged += new EventHandler(this.PowerUpEnabled_Changed);
-      this.tabPage14.Controls.Add((Control) this.cbProgramThresholdEnable);
+      this.tabPage14.Controls.Add(this.cbProgramThresholdEnable);
       this.LayBitGrid(this.tabPage14, "ProgramThreshold", "C", "CMOS", "T", "TTL", 123, 1, 70, 1);
       this.tabPage14.Location = new Point(4, 22);
       this.tabPage14.Name = "tabPage14";
@@ -505,7 +505,7 @@ namespace BrireRia.Net
       this.cbProgramThresholdEnable.Text = "Enable power-up settings";
       this.cbProgramThresholdEnable.UseVisualStyleBackColor = true;
       this.cbProgramThresholdEnable.CheckedChanged += new EventHandler(this.PowerUpEnabled_Changed);
-      this.tabPage15.Controls.Add((Control) this.cbProgramSchmittEnable);
+      this.tabPage15.Controls.Add(this.cbProgramSchmittEnable);
       this.LayBitGrid(this.tabPage15, "ProgramSchmitt", "S", "Schmitt on", "N", "Schmitt off", 138, 1, 70, 1);
       this.tabPage15.Location = new Point(4, 22);
       this.tabPage15.Name = "tabPage15";
@@ -526,55 +526,55 @@ namespace BrireRia.Net
     }
 
     /// <summary>
-    /// AutoScan page, and the first part of groupBox2's Controls list (Part 8 sets these controls
-    /// and adds the rest, from label162 on).
+    /// AutoScan page, and the first part of groupBox2's Controls list
+    /// (InitializeAutoScanMaskAndEEPROMPage sets these controls and adds the rest, from label162 on).
     /// </summary>
-    private void InitializeComponentPart6()
+    private void InitializeAutoScanPage()
     {
-      this.tabPage3.Controls.Add((Control) this.groupBox4);
-      this.tabPage3.Controls.Add((Control) this.groupBox3);
-      this.tabPage3.Controls.Add((Control) this.groupBox2);
+      this.tabPage3.Controls.Add(this.groupBox4);
+      this.tabPage3.Controls.Add(this.groupBox3);
+      this.tabPage3.Controls.Add(this.groupBox2);
       this.tabPage3.Location = new Point(4, 22);
       this.tabPage3.Name = "tabPage3";
       this.tabPage3.Size = new Size(669, 302);
       this.tabPage3.TabIndex = 2;
       this.tabPage3.Text = "AutoScan";
       this.tabPage3.UseVisualStyleBackColor = true;
-      this.groupBox2.Controls.Add((Control) this.cbAutoscanMaskEnable);
-      this.groupBox2.Controls.Add((Control) this.label156);
-      this.groupBox2.Controls.Add((Control) this.label157);
-      this.groupBox2.Controls.Add((Control) this.tbAutoscanMaskDecimalC);
-      this.groupBox2.Controls.Add((Control) this.tbAutoscanMaskDecimalB);
-      this.groupBox2.Controls.Add((Control) this.label158);
-      this.groupBox2.Controls.Add((Control) this.tbAutoscanMaskDecimalA);
-      this.groupBox2.Controls.Add((Control) this.tbAutoscanMaskHexC);
-      this.groupBox2.Controls.Add((Control) this.tbAutoscanMaskHexB);
-      this.groupBox2.Controls.Add((Control) this.label159);
-      this.groupBox2.Controls.Add((Control) this.tbAutoscanMaskHexA);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC0);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB0);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA0);
-      this.groupBox2.Controls.Add((Control) this.label160);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC1);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB1);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA1);
-      this.groupBox2.Controls.Add((Control) this.label161);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitC2);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitB2);
-      this.groupBox2.Controls.Add((Control) this.bAutoscanMaskBitA2);
+      this.groupBox2.Controls.Add(this.cbAutoscanMaskEnable);
+      this.groupBox2.Controls.Add(this.label156);
+      this.groupBox2.Controls.Add(this.label157);
+      this.groupBox2.Controls.Add(this.tbAutoscanMaskDecimalC);
+      this.groupBox2.Controls.Add(this.tbAutoscanMaskDecimalB);
+      this.groupBox2.Controls.Add(this.label158);
+      this.groupBox2.Controls.Add(this.tbAutoscanMaskDecimalA);
+      this.groupBox2.Controls.Add(this.tbAutoscanMaskHexC);
+      this.groupBox2.Controls.Add(this.tbAutoscanMaskHexB);
+      this.groupBox2.Controls.Add(this.label159);
+      this.groupBox2.Controls.Add(this.tbAutoscanMaskHexA);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC0);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB0);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA0);
+      this.groupBox2.Controls.Add(this.label160);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC1);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB1);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA1);
+      this.groupBox2.Controls.Add(this.label161);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitC2);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitB2);
+      this.groupBox2.Controls.Add(this.bAutoscanMaskBitA2);
     }
 
     /// <summary>
     /// AutoScan page: scan settings (groupBox3) and the target to report to (groupBox4).
     /// </summary>
-    private void InitializeComponentPart7()
+    private void InitializeAutoScanSettings()
     {
-      this.groupBox3.Controls.Add((Control) this.label174);
-      this.groupBox3.Controls.Add((Control) this.label173);
-      this.groupBox3.Controls.Add((Control) this.label172);
-      this.groupBox3.Controls.Add((Control) this.label171);
-      this.groupBox3.Controls.Add((Control) this.tbAutoscanFilterCount);
-      this.groupBox3.Controls.Add((Control) this.tbAutoscanScanPeriod);
+      this.groupBox3.Controls.Add(this.label174);
+      this.groupBox3.Controls.Add(this.label173);
+      this.groupBox3.Controls.Add(this.label172);
+      this.groupBox3.Controls.Add(this.label171);
+      this.groupBox3.Controls.Add(this.tbAutoscanFilterCount);
+      this.groupBox3.Controls.Add(this.tbAutoscanScanPeriod);
       this.groupBox3.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.groupBox3.ForeColor = Color.Black;
       this.groupBox3.Location = new Point(8, 207);
@@ -619,29 +619,29 @@ namespace BrireRia.Net
       this.label174.Size = new Size(66, 16);
       this.label174.TabIndex = 5;
       this.label174.Text = "0 - 65535";
-      this.groupBox4.Controls.Add((Control) this.label176);
-      this.groupBox4.Controls.Add((Control) this.label175);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanMAC1);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanIP2);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanIP4);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanIP3);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanIP1);
-      this.groupBox4.Controls.Add((Control) this.label177);
-      this.groupBox4.Controls.Add((Control) this.label179);
-      this.groupBox4.Controls.Add((Control) this.label178);
-      this.groupBox4.Controls.Add((Control) this.bAutoscanTargetMe);
-      this.groupBox4.Controls.Add((Control) this.label187);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanTargetPort);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanMAC6);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanMAC5);
-      this.groupBox4.Controls.Add((Control) this.label184);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanMAC4);
-      this.groupBox4.Controls.Add((Control) this.label183);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanMAC3);
-      this.groupBox4.Controls.Add((Control) this.label182);
-      this.groupBox4.Controls.Add((Control) this.tbAutoscanMAC2);
-      this.groupBox4.Controls.Add((Control) this.label181);
-      this.groupBox4.Controls.Add((Control) this.label180);
+      this.groupBox4.Controls.Add(this.label176);
+      this.groupBox4.Controls.Add(this.label175);
+      this.groupBox4.Controls.Add(this.tbAutoscanMAC1);
+      this.groupBox4.Controls.Add(this.tbAutoscanIP2);
+      this.groupBox4.Controls.Add(this.tbAutoscanIP4);
+      this.groupBox4.Controls.Add(this.tbAutoscanIP3);
+      this.groupBox4.Controls.Add(this.tbAutoscanIP1);
+      this.groupBox4.Controls.Add(this.label177);
+      this.groupBox4.Controls.Add(this.label179);
+      this.groupBox4.Controls.Add(this.label178);
+      this.groupBox4.Controls.Add(this.bAutoscanTargetMe);
+      this.groupBox4.Controls.Add(this.label187);
+      this.groupBox4.Controls.Add(this.tbAutoscanTargetPort);
+      this.groupBox4.Controls.Add(this.tbAutoscanMAC6);
+      this.groupBox4.Controls.Add(this.tbAutoscanMAC5);
+      this.groupBox4.Controls.Add(this.label184);
+      this.groupBox4.Controls.Add(this.tbAutoscanMAC4);
+      this.groupBox4.Controls.Add(this.label183);
+      this.groupBox4.Controls.Add(this.tbAutoscanMAC3);
+      this.groupBox4.Controls.Add(this.label182);
+      this.groupBox4.Controls.Add(this.tbAutoscanMAC2);
+      this.groupBox4.Controls.Add(this.label181);
+      this.groupBox4.Controls.Add(this.label180);
       this.groupBox4.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.groupBox4.ForeColor = Color.Black;
       this.groupBox4.Location = new Point(234, 207);
@@ -821,9 +821,10 @@ namespace BrireRia.Net
     }
 
     /// <summary>
-    /// Lays one 3×8 bit grid on <paramref name="parent"/> in the groupBox2 model of Part 8: bit n
-    /// of port A, B, C at x = 349 − 40n, rows 40 apart from <paramref name="top"/>; hex box at 403,
-    /// decimal box at 460; headings 20 above; "Port A/B/C" at the left; legend 110 below.
+    /// Lays one 3×8 bit grid on <paramref name="parent"/> in the groupBox2 model of
+    /// InitializeAutoScanMaskAndEEPROMPage: bit n of port A, B, C at x = 349 − 40n, rows 40 apart
+    /// from <paramref name="top"/>; hex box at 403, decimal box at 460; headings 20 above;
+    /// "Port A/B/C" at the left; legend 110 below.
     /// Controls are "b{group}Bit{port}{n}", "tb{group}Hex{port}", "tb{group}Decimal{port}" and
     /// label(firstLabel + k × labelStep), k as in groupBox2 (0 set legend, 1 clear legend,
     /// 2 "Decimal", 3 "Hex", 4..10 "0".."6", 11..13 "Port C".."Port A", 14 "7"). Fields and
@@ -879,7 +880,7 @@ namespace BrireRia.Net
         bit.UseVisualStyleBackColor = true;
         bit.Click += (EventHandler) Delegate.CreateDelegate(typeof (EventHandler), this, "b" + group + "Bit" + port + "_Click");
       }
-      // Same order as the declarations in MainForm.cs (and groupBox2's list in Part 8).
+      // Same order as the declarations in MainForm.cs (and groupBox2's list in InitializeAutoScanMaskAndEEPROMPage).
       Caption(0, 233, top + 110, 143, 18, tab + 44, setCaption + " = " + setMeaning);
       Caption(1, 69, top + 110, 143, 18, tab + 43, clearCaption + " = " + clearMeaning);
       Box("Decimal", "C", 460, 30, tab + 42, "000");
