@@ -278,7 +278,7 @@ namespace BrireRia.Net
             EEShow();
         }
         #endregion
-        #region "Form Form Functions"
+        #region "Form Functions"
 
 		/// <summary>Do some form initialisation</summary>
 		private void MainForm_Load(object sender, System.EventArgs e)
@@ -825,7 +825,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region "Program Value Bank A"
+        #region "Test Value Bank A Fields"
 
         /// <summary>Changes the value in Bank A command when a value is entered in the Hex field</summary>
         private void tbTestValueHexA_Validating(object sender, CancelEventArgs e)
@@ -872,7 +872,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region "Program Direction Bank A"
+        #region "Test Direction Bank A Fields"
 
         /// <summary>Changes the Direction Bank A command when a value is entered in the Hex field</summary>
         private void tbTestDirectionHexA_Validating(object sender, CancelEventArgs e)
@@ -920,7 +920,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region "Program Value Bank B"
+        #region "Test Value Bank B Fields"
 
         /// <summary>Changes the value in Bank B command when a value is entered in the Hex field</summary>
         private void tbTestValueHexB_Validating(object sender, CancelEventArgs e)
@@ -964,7 +964,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region "Program Direction Bank B"
+        #region "Test Direction Bank B Fields"
 
         /// <summary>Changes the Direction Bank B command when a value is entered in the Hex field</summary>
         private void tbTestDirectionHexB_Validating(object sender, CancelEventArgs e)
@@ -1011,7 +1011,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region "Program Value Bank C"
+        #region "Test Value Bank C Fields"
 
         /// <summary>Changes the value in Bank C command when a value is entered in the Hex field</summary>
         private void tbTestValueHexC_Validating(object sender, CancelEventArgs e)
@@ -1055,7 +1055,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region "Program Direction Bank C"
+        #region "Test Direction Bank C Fields"
 
         /// <summary>Changes the Direction Bank C command when a value is entered in the Hex field</summary>
         private void tbTestDirectionHexC_Validating(object sender, CancelEventArgs e)

@@ -460,7 +460,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region ProgramB
+        #region ProgramThreshold
         /// <summary>
         /// Toggles a stored threshold bit for port A. "T" sets the bit, and the result is
         /// stored, not sent.

@@ -193,7 +193,7 @@ namespace BrireRia.Net
         }
         #endregion
 
-        #region TestA
+        #region TestThreshold
         /// <summary>
         /// Live threshold toggle for port A. Buttons alternate between "T" and "C", and "T" sets
         /// the bit.
