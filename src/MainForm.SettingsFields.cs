@@ -341,9 +341,7 @@ namespace BrireRia.Net
     private void tbAutoscanIP_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
       byte temp;
-      // byte.TryParse already restricts the value to 0..255, so the range tests never reject
-      // anything further.
-      if (!byte.TryParse(((TextBox)sender).Text, out temp) || (temp < 0) || (temp > 255))
+      if (!byte.TryParse(((TextBox)sender).Text, out temp))
       {
         e.Cancel = true;
         MessageBox.Show("Value must be between 0 and 255", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -385,7 +383,7 @@ namespace BrireRia.Net
     {
       byte temp;
       // HexNumber rejects a leading "0x", so the text must be bare digits such as "A5".
-      if (!byte.TryParse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber, null, out temp) || (temp < 0) || (temp > 255))
+      if (!byte.TryParse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber, null, out temp))
       {
         e.Cancel = true;
         MessageBox.Show("Value must be between 00 and FF", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -440,7 +438,7 @@ namespace BrireRia.Net
     private void tbFixedIP_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
       byte temp;
-      if (!byte.TryParse(((TextBox)sender).Text, out temp) || (temp < 0) || (temp > 255))
+      if (!byte.TryParse(((TextBox)sender).Text, out temp))
       {
         e.Cancel = true;
         MessageBox.Show("Value must be between 0 and 255", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -463,7 +461,7 @@ namespace BrireRia.Net
     private void tbMaskIP_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
       byte temp;
-      if (!byte.TryParse(((TextBox)sender).Text, out temp) || (temp < 0) || (temp > 255))
+      if (!byte.TryParse(((TextBox)sender).Text, out temp))
       {
         e.Cancel = true;
         MessageBox.Show("Value must be between 0 and 255", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -486,7 +484,7 @@ namespace BrireRia.Net
     private void tbGwayIP_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
       byte temp;
-      if (!byte.TryParse(((TextBox)sender).Text, out temp) || (temp < 0) || (temp > 255))
+      if (!byte.TryParse(((TextBox)sender).Text, out temp))
       {
         e.Cancel = true;
         MessageBox.Show("Value must be between 0 and 255", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
