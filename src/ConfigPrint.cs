@@ -120,28 +120,28 @@ namespace BrireRia.Net
 
             e.Graphics.DrawString("Fixed IP Address", medium_font, Brushes.Black, left_margin, top_margin + 35);
             e.Graphics.DrawString("IP Address", medium_font, Brushes.Black, left_margin, top_margin + 60);
-            e.Graphics.DrawString("Port", medium_font, Brushes.Black, (float)port_right_margin, top_margin + 60);
+            e.Graphics.DrawString("Port", medium_font, Brushes.Black, port_right_margin, top_margin + 60);
             e.Graphics.DrawString("Subnet Mask", medium_font, Brushes.Black, left_margin, top_margin + 85);
             e.Graphics.DrawString("Default Gateway", medium_font, Brushes.Black, left_margin, top_margin + 110);
 
             // Byte 10 holds feature flags: bit 0 fixed IP, bit 1 power-up settings, bit 2
             // auto-scan; a clear bit enables its feature.
-            e.Graphics.DrawString((_EEVal[10] & 0x01) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 35);
-            e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[12], _EEVal[13], _EEVal[14], _EEVal[15]), bold_font, Brushes.Black, (float)value_left_margin, top_margin + 60);
+            e.Graphics.DrawString((_EEVal[10] & 0x01) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, value_left_margin, top_margin + 35);
+            e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[12], _EEVal[13], _EEVal[14], _EEVal[15]), bold_font, Brushes.Black, value_left_margin, top_margin + 60);
             // Multi-byte numbers are stored low byte first: bytes 58 = 0x50 and 59 = 0x1F give
             // (0x1F << 8) + 0x50 = 8016.
-            e.Graphics.DrawString(((_EEVal[59] << 8) + _EEVal[58]).ToString(), bold_font, Brushes.Black, (float)port_left_margin, top_margin + 60);
-            e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[50], _EEVal[51], _EEVal[52], _EEVal[53]), bold_font, Brushes.Black, (float)value_left_margin, top_margin + 85);
-            e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[54], _EEVal[55], _EEVal[56], _EEVal[57]), bold_font, Brushes.Black, (float)value_left_margin, top_margin + 110);
+            e.Graphics.DrawString(((_EEVal[59] << 8) + _EEVal[58]).ToString(), bold_font, Brushes.Black, port_left_margin, top_margin + 60);
+            e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[50], _EEVal[51], _EEVal[52], _EEVal[53]), bold_font, Brushes.Black, value_left_margin, top_margin + 85);
+            e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[54], _EEVal[55], _EEVal[56], _EEVal[57]), bold_font, Brushes.Black, value_left_margin, top_margin + 110);
 
             // Port settings
 
             e.Graphics.DrawString("Power-Up Settings", medium_font, Brushes.Black, left_margin, top_margin + 160);
-            e.Graphics.DrawString((_EEVal[10] & 0x02) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 160);
+            e.Graphics.DrawString((_EEVal[10] & 0x02) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, value_left_margin, top_margin + 160);
 
             // The column headings are spaced to line up with the monospace output of
             // valueToString, so changing its format or the font breaks the alignment.
-            e.Graphics.DrawString(String.Format("Bits             Hex Decimal"), medium_font, Brushes.Black, (float)value_left_margin, top_margin + 185);
+            e.Graphics.DrawString("Bits             Hex Decimal", medium_font, Brushes.Black, value_left_margin, top_margin + 185);
 
             e.Graphics.DrawString("Value Port A", medium_font, Brushes.Black, left_margin, top_margin + 210);
             e.Graphics.DrawString("Value Port B", medium_font, Brushes.Black, left_margin, top_margin + 235);
@@ -188,8 +188,8 @@ namespace BrireRia.Net
             // Autoscan Config
 
             e.Graphics.DrawString("AutoScan", medium_font, Brushes.Black, left_margin, top_margin + 710);
-            e.Graphics.DrawString((_EEVal[10] & 0x04) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, (float)value_left_margin, top_margin + 710);
-            e.Graphics.DrawString(String.Format("Bits             Hex Decimal"), medium_font, Brushes.Black, (float)value_left_margin, top_margin + 735);
+            e.Graphics.DrawString((_EEVal[10] & 0x04) == 0 ? "Enabled" : "Disabled", bold_font, Brushes.Black, value_left_margin, top_margin + 710);
+            e.Graphics.DrawString("Bits             Hex Decimal", medium_font, Brushes.Black, value_left_margin, top_margin + 735);
 
             e.Graphics.DrawString("Bit Test Port A", medium_font, Brushes.Black, left_margin, top_margin + 760);
             e.Graphics.DrawString("Bit Test Port B", medium_font, Brushes.Black, left_margin, top_margin + 785);
@@ -199,7 +199,7 @@ namespace BrireRia.Net
             e.Graphics.DrawString("Scan Period", medium_font, Brushes.Black, left_margin, top_margin + 860);
 
             e.Graphics.DrawString("Target IP Address", medium_font, Brushes.Black, left_margin, top_margin + 885);
-            e.Graphics.DrawString("Port", medium_font, Brushes.Black, (float)port_right_margin, top_margin + 885);
+            e.Graphics.DrawString("Port", medium_font, Brushes.Black, port_right_margin, top_margin + 885);
             e.Graphics.DrawString("MAC Address", medium_font, Brushes.Black, left_margin, top_margin + 910);
 
             e.Graphics.DrawString(valueToString(_EEVal[32], "01"), bold_font, Brushes.Black, value_left_margin, top_margin + 760);
@@ -212,7 +212,7 @@ namespace BrireRia.Net
             e.Graphics.DrawString(((_EEVal[37] << 8) + _EEVal[36]).ToString(), bold_font, Brushes.Black, value_left_margin, top_margin + 860);
 
             e.Graphics.DrawString(String.Format("{0}.{1}.{2}.{3}", _EEVal[44], _EEVal[45], _EEVal[46], _EEVal[47]), bold_font, Brushes.Black, value_left_margin, top_margin + 885);
-            e.Graphics.DrawString(((_EEVal[49] << 8) + _EEVal[48]).ToString(), bold_font, Brushes.Black, (float)port_left_margin, top_margin + 885);
+            e.Graphics.DrawString(((_EEVal[49] << 8) + _EEVal[48]).ToString(), bold_font, Brushes.Black, port_left_margin, top_margin + 885);
             // The six MAC bytes are printed in stored order as two-digit hex.
             e.Graphics.DrawString(String.Format("{0}:{1}:{2}:{3}:{4}:{5}", _EEVal[38].ToString("X2"), _EEVal[39].ToString("X2"), _EEVal[40].ToString("X2"), _EEVal[41].ToString("X2"), _EEVal[42].ToString("X2"), _EEVal[43].ToString("X2")), bold_font, Brushes.Black, value_left_margin, top_margin + 910);
 
